@@ -1,0 +1,29 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Player : MonoBehaviour
+{
+    public int speed = 10;
+    public virtual void Update()
+    {
+        float _inputLocation = Input.GetAxis("Vertical") * this.speed;
+        _inputLocation *= Time.deltaTime;
+        this.transform.Translate(0, _inputLocation, 0);
+        if (this.transform.position.y > 22)
+        {
+            int _y = 22;
+            Vector3 _newPos = this.transform.position;
+            _newPos.y = _y;
+            this.transform.position = _newPos;
+        }
+
+        if (this.transform.position.y < -22)
+        {
+            int _y = -22;
+            Vector3 _newPos = this.transform.position;
+            _newPos.y = _y;
+            this.transform.position = _newPos;
+        }
+    }
+}
