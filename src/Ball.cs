@@ -10,7 +10,7 @@ public class Ball : MonoBehaviour
 
     public virtual void Start()
     {
-        this.rigidbody.AddForce(Random.Range(-10, 10) * 100, Random.Range(-10, 10) * 100, 0);
+        this.rigidbody.AddForce(Random.Range(1, 11) * (Random.Range(0, 2) * 2 - 1) * 100, Random.Range(-10, 10) * 100, 0);
         this.Speed = this.BeginSpeed;
     }
 

@@ -59,7 +59,7 @@ public static class Time
 
 public static class Random
 {
-    private static System.Random generator = new();
+    public static System.Random generator = new();
     public static int Range(int min, int max) => generator.Next(min, max);
 }
 

@@ -18,11 +18,8 @@ public class PongTests
     [Fact]
     public void ServedBallKeepsItsPace()
     {
-        while (this.game.ball.rigidbody.velocity.x == 0)
-        {
-            this.game = new();
-        }
-
+        Random.generator = new(13); // its first draw is 0
+        this.game = new();
         Vector3 _velocity = this.Run(60);
         Assert.Equal(10, _velocity.x / _velocity.normalized.x, 2);
     }
