@@ -24,17 +24,15 @@ public class Computer : MonoBehaviour
 
         if (this.transform.position.y > 22)
         {
-            int _y = 22;
             Vector3 _newPos = this.transform.position;
-            _newPos.y = _y;
+            _newPos.y = 22;
             this.transform.position = _newPos;
         }
 
         if (this.transform.position.y < -22)
         {
-            int _y = -22;
             Vector3 _newPos = this.transform.position;
-            _newPos.y = _y;
+            _newPos.y = -22;
             this.transform.position = _newPos;
         }
     }

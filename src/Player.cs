@@ -12,17 +12,15 @@ public class Player : MonoBehaviour
         this.transform.Translate(0, _inputLocation, 0);
         if (this.transform.position.y > 22)
         {
-            int _y = 22;
             Vector3 _newPos = this.transform.position;
-            _newPos.y = _y;
+            _newPos.y = 22;
             this.transform.position = _newPos;
         }
 
         if (this.transform.position.y < -22)
         {
-            int _y = -22;
             Vector3 _newPos = this.transform.position;
-            _newPos.y = _y;
+            _newPos.y = -22;
             this.transform.position = _newPos;
         }
     }
