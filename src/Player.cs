@@ -7,9 +7,9 @@ public class Player : MonoBehaviour
     public int speed = 10;
     public virtual void Update()
     {
-        float _inputLocation = Input.GetAxis("Vertical") * this.speed;
-        _inputLocation *= Time.deltaTime;
-        this.transform.Translate(0, _inputLocation, 0);
+        float _translation = Input.GetAxis("Vertical") * this.speed;
+        _translation *= Time.deltaTime;
+        this.transform.Translate(0, _translation, 0);
         if (this.transform.position.y > 22)
         {
             Vector3 _newPos = this.transform.position;
